@@ -51,5 +51,5 @@ public class MonoBehaviour : Object {
 
 public static class Debug { public static void Log(object message) => Console.WriteLine(message); }
 public static class Application { public static void LoadLevel(int index) => Console.WriteLine("LoadLevel " + index); }
-public static class GUI { public static void Box(Rect position, string text) => Console.WriteLine("Box " + text); }
+public static class GUI { public static void Box(Rect position, string text) { } }
 public static class Random { public static float Range(float min, float max) => min + (max - min) * System.Random.Shared.NextSingle(); }
