@@ -28,7 +28,7 @@ public class timedObject : MonoBehaviour {
 		int ind = 0;
 		if(coinCount>0)
 		{
-			for(; ind<Input.touchCount; ind++)
+			for(; ind<Input.touchCount && coinCount>0; ind++)
 			{
 				if(Input.GetTouch (ind).phase == TouchPhase.Began)
 				{
