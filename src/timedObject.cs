@@ -43,8 +43,8 @@ public class timedObject : MonoBehaviour {
 					
 					// The depth of 10.5 and the fixed y of 700.452 mean only the touch's x
 					// position reaches the world point.
-					Vector3 newPos = (myCamera.ScreenToWorldPoint(inputPos));
-					GameObject tempObj = Instantiate(obj, newPos, Quaternion.identity)as GameObject;
+					Vector3 newPos = myCamera.ScreenToWorldPoint(inputPos);
+					Instantiate(obj, newPos, Quaternion.identity);
 				}
 			}
 		}
@@ -72,7 +72,6 @@ public class timedObject : MonoBehaviour {
 		float posY = Random.Range(3.572684f, 5.514511f);
 		// Both bounds are equal, so x never varies.
 		float posX = Random.Range(-0.5762384f, -0.5762384f);
-		float posZ = Random.Range(0.7123444f, 0.7123444f);
 		Pos1 = new Vector3(posX, posY, -3.5f);
 		// Restarting itself makes this repeat every 2.5 seconds until the component stops its
 		// coroutines.
