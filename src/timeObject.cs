@@ -7,12 +7,12 @@ using UnityEngine;
 public class timeObject : MonoBehaviour {
 	
 	// Use this for initialization
-	public virtual new void Start () {
+	public virtual void Start () {
 	
 	}
 	
 	// Update is called once per frame
-	public virtual new void Update () {
+	public virtual void Update () {
 	
 	}
 	
