@@ -8,7 +8,7 @@ public class timedObject : MonoBehaviour {
 	
 	public Camera myCamera;
 	
-	Vector3 Pos1;
+	Vector3 coinPos;
 	
 	public UILabel coinsL;
 	int coinCount;
@@ -19,7 +19,7 @@ public class timedObject : MonoBehaviour {
 	void Start () {
 		coinCount = 30;
 		coinsL.text = coinCount.ToString ();
-		Pos1 = new Vector3 (-1f, 0f, -4f);
+		coinPos = new Vector3 (-1f, 0f, -4f);
 		
 	}
 	
@@ -67,12 +67,12 @@ public class timedObject : MonoBehaviour {
 	public IEnumerator coins()
 	{   
 		
-		Instantiate(obj, Pos1, Quaternion.identity);
+		Instantiate(obj, coinPos, Quaternion.identity);
 		yield return new WaitForSeconds(2.5f);
 		float posY = Random.Range(3.572684f, 5.514511f);
 		// Both bounds are equal, so x never varies.
 		float posX = Random.Range(-0.5762384f, -0.5762384f);
-		Pos1 = new Vector3(posX, posY, -3.5f);
+		coinPos = new Vector3(posX, posY, -3.5f);
 		// Restarting itself makes this repeat every 2.5 seconds until the component stops its
 		// coroutines.
 		StartCoroutine("coins");
